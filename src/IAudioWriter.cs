@@ -3,6 +3,9 @@ using WAVTools;
 
 namespace uTubeGrabber
 {
+    /// <summary>
+    /// Data arrives through WriteChunk, Finish follows the last chunk, and Path names the output.
+    /// </summary>
     interface IAudioWriter
     {
         void WriteChunk(byte[] chunk);

@@ -565,7 +565,7 @@ namespace uTubeGrabber
                     ucResults1.Orderby = "relevance";
                     break;
                 case 3:
-                    ucResults1.Orderby = "view count";
+                    ucResults1.Orderby = "viewCount";
                     break;
             }
 
@@ -598,7 +598,7 @@ namespace uTubeGrabber
                             sb.Append("Film & Animation%2C");
                             break;
                         case 6:
-                            sb.Append("Travel & Events%2C");
+                            sb.Append("Gaming%2C");
                             break;
                         case 7:
                             sb.Append("Howto & Style%2C");
@@ -607,7 +607,7 @@ namespace uTubeGrabber
                             sb.Append("Music%2C");
                             break;
                         case 9:
-                            sb.Append("Travel & Events%2C");
+                            sb.Append("News & Politics%2C");
                             break;
                         case 10:
                             sb.Append("Non-profits & Activismm%2C");
@@ -622,7 +622,7 @@ namespace uTubeGrabber
                             sb.Append("Science & Technology%2C");
                             break;
                         case 14:
-                            sb.Append("Travel & Events%2C");
+                            sb.Append("Sport%2C");
                             break;
                         case 15:
                             sb.Append("Travel & Events%2C");
@@ -630,7 +630,7 @@ namespace uTubeGrabber
                     }
                 }
             }
-            _category = sb.ToString().Substring(0, sb.ToString().Length - 3);
+            _category = "category=" + sb.ToString().Substring(0, sb.ToString().Length - 3).Replace("&", "%26").Replace(" ", "%20");
             ucResults1.Category = _category;
             ucResults1.Search(true);
             this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -935,7 +935,7 @@ namespace uTubeGrabber
             try
             {
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
-                proc.StartInfo.Arguments = " -i \"" + _titleIn.Replace("\"", "") + "\" \"" + _titleOut.Replace(".aac",".cdg").Replace("\"", "") + "\"";
+                proc.StartInfo.Arguments = " -i \"" + _titleIn.Replace("\"", "") + "\" \"" + _titleOut.Replace("\"", "") + "\"";
                 proc.StartInfo.CreateNoWindow = true;
                 proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 proc.StartInfo.FileName = Application.StartupPath + "\\convertor.exe";

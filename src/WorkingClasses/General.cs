@@ -245,7 +245,7 @@ namespace uTubeGrabber.WorkingClasses
         /// </summary>
         public static bool ValidateLicense2()
         {
-            bool result = TubeActivator.Activator.CheckActivation();
+            bool result = WorkingClasses.Activator.CheckActivation();
 
             if (result == false)
             {
