@@ -1299,8 +1299,10 @@ namespace uTubeGrabber
                     System.Collections.Generic.List<PlayListInfo> arrPlayList = PlayList.GetPlayLists();
 
 
+                    if (arrPlayList != null)
                     foreach (PlayListInfo info in arrPlayList)
                     {
+                        PlayListTracks.InitPlayListTracks(info._title);
                         PlayListTracks.Delete(trackInfo._title, info._title);
                     }
 

@@ -23,7 +23,7 @@ namespace uTubeGrabber.Tests
 
         /// <summary>
         /// Starts the stand-in server once, routes WebRequest through it as http_proxy does for
-        /// the program, and moves into a new empty working folder.
+        /// the program, and moves into a new empty working folder with no playlists.
         /// </summary>
         public static string Begin()
         {
@@ -36,6 +36,11 @@ namespace uTubeGrabber.Tests
             string work = Path.Combine(Path.GetTempPath(), "uTubeGrabberTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(work);
             Environment.CurrentDirectory = work;
+            // Playlist files are kept beside the exe, which the tests share.
+            if (Directory.Exists(Path.Combine(Application.StartupPath, "PlayLists")))
+            {
+                Directory.Delete(Path.Combine(Application.StartupPath, "PlayLists"), true);
+            }
             WorkingClasses.General.SetCulture("en");
             WorkingClasses.General.CultureFile = "en";
             return work;
@@ -136,11 +141,13 @@ namespace uTubeGrabber.Tests
         }
 
         /// <summary>
-        /// The main window as the program opens it, past its licence check: the enter-key dialog
-        /// that the check opens is cancelled, so the check refuses and the test begins behind it.
+        /// The main window as the program opens it after a key was entered: the licence service
+        /// refuses it, its boxes are answered, and the test begins behind the check.
         /// </summary>
         public static frmCentre OpenMainWindow()
         {
+            WorkingClasses.General.AddEmail("someone@example.com");
+            WorkingClasses.General.AddKey("KEY-1");
             frmCentre form = null;
             AnswerBoxes(delegate { form = new frmCentre(); });
             form.Show();

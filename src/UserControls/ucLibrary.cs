@@ -180,6 +180,13 @@ namespace uTubeGrabber.UserControls
                             MessageBox.Show(WorkingClasses.General.ReadResourceValue("PlayListAlreayExists"));
                             tvLibrary.Nodes.Remove(e.Node);
                         }
+                        else
+                        {
+                            // The node still has its old name here: its tracks move to the new one.
+                            WorkingClasses.PlayListTracks.InitPlayListTracks(e.Node.Text);
+                            WorkingClasses.PlayListTracks.SaveObject(e.Label);
+                            WorkingClasses.PlayList.Delete(e.Node.Text);
+                        }
                     }
                 }
                 else if (_mode == "N")
@@ -190,7 +197,8 @@ namespace uTubeGrabber.UserControls
                     }
                     else
                     {
-                        if (WorkingClasses.PlayList.Add(e.Node.Text) == false)
+                        // The typed name is in Label; the node takes it only after this event.
+                        if (WorkingClasses.PlayList.Add(e.Label ?? e.Node.Text) == false)
                         {
                             MessageBox.Show(WorkingClasses.General.ReadResourceValue("PlayListAlreayExists"));
                             tvLibrary.Nodes.Remove(e.Node);

@@ -4,8 +4,8 @@ using uTubeGrabber.Serializer;
 namespace uTubeGrabber.WorkingClasses
 {
     /// <summary>
-    /// Keeps the history titles in one static list shared by the whole program. Add writes this
-    /// full list to AutoCompleteInfo.txt.
+    /// Keeps the history titles in one static list shared by the whole program. Add adds to the
+    /// titles read from AutoCompleteInfo.txt and writes the full list back.
     /// </summary>
     public class AutoComplete
     {
@@ -47,7 +47,7 @@ namespace uTubeGrabber.WorkingClasses
         /// </summary>
         public static bool Add(string _title)
         {
-
+            _autoCompleteInfo = GetTitles() ?? new List<AutoCompleteInfo>();
             AutoCompleteInfo _autoComplete = new AutoCompleteInfo(); 
             _autoComplete._title = _title;
             _autoCompleteInfo.Add(_autoComplete);

@@ -13,8 +13,8 @@ namespace uTubeGrabber.WorkingClasses
     public class PlayList
     {
         /// <summary>
-        /// Starts empty. Add appends to it, Delete replaces it with the list read from the file,
-        /// and SaveObject writes it as the whole index.
+        /// Add and Delete both start from the list read from the file, and SaveObject writes it as
+        /// the whole index.
         /// </summary>
         public static List<PlayListInfo> _myPlayLists = new List<PlayListInfo>();
 
@@ -71,6 +71,7 @@ namespace uTubeGrabber.WorkingClasses
         }
         public static bool Add(String _title)
         {
+            _myPlayLists = GetPlayLists() ?? new List<PlayListInfo>();
             bool dup = PlayList.isDuplicate(_title);
             if (dup)
             {
