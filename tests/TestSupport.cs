@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Reflection;
@@ -23,7 +24,7 @@ namespace uTubeGrabber.Tests
 
         /// <summary>
         /// Starts the stand-in server once, routes WebRequest through it as http_proxy does for
-        /// the program, and moves into a new empty working folder with no playlists.
+        /// the program, and moves into a new empty working folder with no playlists or downloads.
         /// </summary>
         public static string Begin()
         {
@@ -36,11 +37,16 @@ namespace uTubeGrabber.Tests
             string work = Path.Combine(Path.GetTempPath(), "uTubeGrabberTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(work);
             Environment.CurrentDirectory = work;
-            // Playlist files are kept beside the exe, which the tests share.
-            if (Directory.Exists(Path.Combine(Application.StartupPath, "PlayLists")))
+            // Playlists and downloads are kept beside the exe, which the tests share; the program
+            // finds the converter there too. Under the test runner that exe is the test host.
+            foreach (string folder in new[] { "PlayLists", "media" })
             {
-                Directory.Delete(Path.Combine(Application.StartupPath, "PlayLists"), true);
+                if (Directory.Exists(Path.Combine(Application.StartupPath, folder)))
+                {
+                    Directory.Delete(Path.Combine(Application.StartupPath, folder), true);
+                }
             }
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TestSupport).Assembly.Location), "convertor.exe"), Path.Combine(Application.StartupPath, "convertor.exe"), true);
             WorkingClasses.General.SetCulture("en");
             WorkingClasses.General.CultureFile = "en";
             return work;
@@ -63,6 +69,42 @@ namespace uTubeGrabber.Tests
         public static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Runs a tool of the machine (ffmpeg, ffprobe) and returns what it printed.
+        /// </summary>
+        public static string Run(string program, string arguments)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(program, arguments);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.RedirectStandardError = true;
+            using (Process process = Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>
+        /// Makes a short video with sound of the given kind ("-c:v flv1 -c:a libmp3lame" for the
+        /// site's FLV, "-target pal-vcd" for the library's MPG).
+        /// </summary>
+        public static string MakeVideo(string path, string codecs)
+        {
+            Run("ffmpeg", "-nostdin -y -f lavfi -i testsrc=size=320x240:rate=25 -f lavfi -i sine=sample_rate=44100 -t 2 " + codecs + " \"" + path + "\"");
+            return path;
+        }
+
+        /// <summary>
+        /// What ffprobe reads in a file: "codec_name=…" lines of its streams and its duration.
+        /// </summary>
+        public static string Probe(string path)
+        {
+            return Run("ffprobe", "-v error -show_entries stream=codec_name:format=duration -of default=nw=1 \"" + path.Replace('\\', '/') + "\"");
         }
 
         /// <summary>

@@ -59,11 +59,12 @@ namespace uTubeGrabber.WorkingClasses
                 request.Method = "GET";
 
                 // Network or HTTP failures throw here and are not caught, so the caller must
-                // handle them. The response and reader are never disposed.
+                // handle them. The response is closed once read, which frees its connection.
                 WebResponse response = request.GetResponse();
                 StreamReader strmReader = new StreamReader(response.GetResponseStream());
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(strmReader);
+                response.Close();
 
                 //start at document element node
                 XmlNode node = xmlDoc.DocumentElement;

@@ -13,7 +13,8 @@ namespace Convertor
             StringBuilder sb = new StringBuilder("-nostdin");
             for (int i = 0; i < args.Length; i++)
             {
-                string arg = args[i];
+                // The program passes Windows paths; here the folders are separated by '/'.
+                string arg = args[i].Replace('\\', '/');
                 // Today's ffmpeg cannot guess the TV norm of an FLV input for "-target vcd"
                 // (the bundled build could), so an unprefixed target is taken as PAL.
                 if (i > 0 && args[i - 1] == "-target" && arg.IndexOf('-') < 0)
