@@ -201,6 +201,28 @@ namespace uTubeGrabber.Tests
         }
 
         [Fact]
+        public void PlaySwitchesToThePlayerOnTheTrack()
+        {
+            string cat = AddTrack("Cat", "kitty", "Pets & Animals");
+            Click(_tree.Nodes[0]);
+            Select("Cat");
+            Call(_form, "btnPlay_Click", null, null);
+            Assert.Same(Get<object>(_form, "tiPlayer"), Get<DevComponents.DotNetBar.TabControl>(_form, "tabControl1").SelectedTab);
+            AxWMPLib.AxWindowsMediaPlayer player = Get<AxWMPLib.AxWindowsMediaPlayer>(_form, "axWindowsMediaPlayer1");
+            Assert.Equal(cat, player.URL);
+            Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, player.playState);
+        }
+
+        [Fact]
+        public void ClosingAsksFirstAndNoKeepsTheWindow()
+        {
+            var boxes = AnswerBoxes(() => _form.Close(), DialogResult.No);
+            Assert.Equal(new[] { "Are you sure you want to exit?" }, boxes);
+            Assert.False(_form.IsDisposed);
+            Assert.True(_form.Visible);
+        }
+
+        [Fact]
         public void EditMenuSelectsAllTracks()
         {
             AddTrack("Rally", "motorhead", "Cars & Vehicles");
