@@ -1227,7 +1227,7 @@ namespace uTubeGrabber
                     }
                     else
                     {
-                        if (ucLibrary1.tvLibrary.SelectedNode.Text == "All Video")
+                        if (ucLibrary1.tvLibrary.SelectedNode.Text == General.ReadResourceValue("AllVideo"))
                         {
                             if (lvwTracks.SelectedItems.Count > 0)
                             {

@@ -223,6 +223,27 @@ namespace uTubeGrabber.Tests
         }
 
         [Fact]
+        public void TrackMenuOffersWhatTheSelectedNodeAllows()
+        {
+            AddTrack("Cat", "kitty", "Pets & Animals");
+            DevComponents.DotNetBar.ButtonItem copy = Get<DevComponents.DotNetBar.ButtonItem>(_form, "btnCopyTrack");
+            DevComponents.DotNetBar.ButtonItem remove = Get<DevComponents.DotNetBar.ButtonItem>(_form, "btnRemoveFromLibrary");
+            Click(_tree.Nodes[0]);
+            Select("Cat");
+            Call(_form, "ContextMenuLibrary_PopupShowing", null, null);
+            Assert.True(copy.Enabled && remove.Enabled);
+
+            Call(_form, "btnCopyTrack_Click", null, null);
+            TreeNode pets = NewPlaylist("Pets");
+            Click(pets);
+            Call(_form, "btnPaste_Click", null, null);
+            Select("Cat");
+            Call(_form, "ContextMenuLibrary_PopupShowing", null, null);
+            Assert.True(copy.Enabled);
+            Assert.False(remove.Enabled);
+        }
+
+        [Fact]
         public void EditMenuSelectsAllTracks()
         {
             AddTrack("Rally", "motorhead", "Cars & Vehicles");
