@@ -7,7 +7,8 @@ dotnet build src/uTubeGrabber.csproj -v q -nologo
 dotnet build stubs/Server/StandInServer.csproj -v q -nologo
 server=stubs/Server/bin/Debug/net48
 mono $server/StandInServer.exe "$PWD/$server/mail" &
-trap 'kill $! 2>/dev/null' EXIT
+server_pid=$!
+trap 'kill $server_pid 2>/dev/null' EXIT
 sleep 1
 cd src/bin/Debug/net48
 MONO_IOMAP=all http_proxy=http://127.0.0.1:8089 mono uTubeGrabber.exe
