@@ -173,7 +173,7 @@ namespace uTubeGrabber.UserControls
                     }
                     else
                     {
-                        // Add returns false for a title already in the in-memory list, and saves
+                        // Add returns false for a title already in the index file, and saves
                         // the index file on success.
                         if (WorkingClasses.PlayList.Add(e.Label) == false)
                         {
