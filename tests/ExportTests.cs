@@ -18,8 +18,7 @@ namespace uTubeGrabber.Tests
         {
             _work = Begin();
             _form = OpenMainWindow();
-            // What the program does past a passing licence check; the test begins there.
-            Get<Control>(_form, "tabControl1").Enabled = true;
+            PastTheCheck(_form);
             Get<DevComponents.DotNetBar.TabControl>(_form, "tabControl1").SelectedTab = Get<DevComponents.DotNetBar.TabItem>(_form, "tiLibrary");
             _mpg = MakeVideo(Path.Combine(_work, "Clip.mpg"), "-target pal-vcd");
             MakeVideo(Path.Combine(_work, "Clip.flv"), "-c:v flv1 -c:a libmp3lame -ar 44100");

@@ -21,8 +21,7 @@ namespace uTubeGrabber.Tests
             Begin();
             _form = OpenMainWindow();
             _results = Get<ucResults>(_form, "ucResults1");
-            // What the program does past a passing licence check; the test begins there.
-            Get<Control>(_form, "tabControl1").Enabled = true;
+            PastTheCheck(_form);
         }
 
         List<string> Search(string words, int orderBy, params int[] categories)

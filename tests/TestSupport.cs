@@ -183,6 +183,15 @@ namespace uTubeGrabber.Tests
         }
 
         /// <summary>
+        /// Enables the tabs, as the program does past a passing licence check: the test begins
+        /// there.
+        /// </summary>
+        public static void PastTheCheck(frmCentre form)
+        {
+            Get<Control>(form, "tabControl1").Enabled = true;
+        }
+
+        /// <summary>
         /// The main window as the program opens it after a key was entered: the licence service
         /// refuses it, its boxes are answered, and the test begins behind the check.
         /// </summary>

@@ -14,26 +14,6 @@ namespace uTubeGrabber.Serializer
         {
         }
 
-        public void SerializeObject(string fileName, TrackToSerialize objectToSerialize)
-        {
-            Save(fileName, objectToSerialize);
-        }
-
-        public void SerializeObject(string fileName, PlayListToSerialize objectToSerialize)
-        {
-            Save(fileName, objectToSerialize);
-        }
-
-        public void SerializeObject(string fileName, PlayListTracksToSerialize objectToSerialize)
-        {
-            Save(fileName, objectToSerialize);
-        }
-
-        public void SerializeObject(string fileName, AutoCompleteInfoToSerialize objectToSerialize)
-        {
-            Save(fileName, objectToSerialize);
-        }
-
         public static TrackToSerialize DeSerializeTrackObject(string fileName)
         {
             return Load(fileName) as TrackToSerialize;
@@ -54,7 +34,11 @@ namespace uTubeGrabber.Serializer
             return Load(fileName) as AutoCompleteInfoToSerialize;
         }
 
-        private static void Save(string fileName, object objectToSerialize)
+        /// <summary>
+        /// Writes a TrackToSerialize, PlayListToSerialize, PlayListTracksToSerialize or
+        /// AutoCompleteInfoToSerialize.
+        /// </summary>
+        public void SerializeObject(string fileName, object objectToSerialize)
         {
             // The playlists folder does not exist on a new install. The callers build paths with
             // backslashes, so both separators end the folder part.
