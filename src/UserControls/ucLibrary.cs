@@ -110,7 +110,9 @@ namespace uTubeGrabber.UserControls
             _mode = "N";
             _tn.Text = WorkingClasses.General.ReadResourceValue("NewFolder");
             _tn.ImageIndex = 1;
-            tvLibrary.SelectedNode.Nodes.Add(_tn);
+            // Playlists are stored flat, so the node goes under My PlayLists even when a playlist
+            // is selected.
+            tvLibrary.Nodes[1].Nodes.Add(_tn);
             tvLibrary.LabelEdit = true;
             // The node is selected and scrolled into view first so the edit box opens on a visible
             // node.
@@ -159,6 +161,8 @@ namespace uTubeGrabber.UserControls
         {
             try
             {
+                // Only the Rename and New Playlist buttons start an edit; the next one waits for them.
+                tvLibrary.LabelEdit = false;
                 // WinForms gives a null Label when the user cancels the edit.
                 if (e.Label == null && e.Node.Text == null)
                     return;
@@ -178,7 +182,8 @@ namespace uTubeGrabber.UserControls
                         if (WorkingClasses.PlayList.Add(e.Label) == false)
                         {
                             MessageBox.Show(WorkingClasses.General.ReadResourceValue("PlayListAlreayExists"));
-                            tvLibrary.Nodes.Remove(e.Node);
+                            // The playlist keeps its old name.
+                            e.CancelEdit = true;
                         }
                         else
                         {
@@ -257,8 +262,7 @@ namespace uTubeGrabber.UserControls
         //Decide on Rename, Delete, New for my playlists content menu on right click
         private void btnCmFolders_PopupShowing(object sender, EventArgs e)
         {
-            // With no node selected, the exception is swallowed and the three buttons keep their
-            // previous state.
+            // With no node selected, the exception is caught and the three buttons are disabled.
             try
             {
                 // Compares against the localized text, so the My PlayLists node matches only while
@@ -293,7 +297,12 @@ namespace uTubeGrabber.UserControls
                     btnNewPlaylist.Enabled = false;
                 }
             }
-            catch { }
+            catch
+            {
+                btnRenameFolder.Enabled = false;
+                btnDeleteplayList.Enabled = false;
+                btnNewPlaylist.Enabled = false;
+            }
         }
 
         #region PasteClickEvent

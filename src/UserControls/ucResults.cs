@@ -390,6 +390,11 @@ namespace uTubeGrabber.UserControls
             else
             {
                 HideSearchItems();
+                // Page one is fetched again, so the cache starts over with it instead of keeping
+                // the pages after it.
+                _arr.Clear();
+                _fromIndex = 1;
+                _toIndex = 0;
             }
             Info(WorkingClasses.General.ReadResourceValue("Searching"));
             Search(1);

@@ -127,6 +127,9 @@ namespace uTubeGrabber.UserControls
                         // The extension is swapped, so the AVI is written to the same folder and
                         // title as the deleted MPG.
                         _outFile = _outFile.Replace(".mpg", ".avi");
+                        // The retry counts as a download again, since its Exited handler comes
+                        // back here and takes one off.
+                        UpdateDownloadCount(null, 1);
 
                         ConvertMedia cm = new ConvertMedia();
                         cm._inFile = _inFileName;
@@ -202,6 +205,7 @@ namespace uTubeGrabber.UserControls
                 // Exited always reports true. ThreadFinished then decides success by checking the
                 // output file.
                 _uc.Invoke(_uc._delegateThreadFinished, new object[] { true });
+                ((System.Diagnostics.Process)sender).Dispose();
             }
 
         }
@@ -402,7 +406,7 @@ namespace uTubeGrabber.UserControls
 
                 // getContent reports failure as text rather than by throwing, and this test is
                 // what tells that text apart from a page.
-                if (_content.IndexOf("Error:") < 0)
+                if (_content.IndexOf(General.ReadResourceValue("Error") + ":") < 0)
                 {
                     int start_position = 0;
                     int end_position = 0;
@@ -463,20 +467,26 @@ namespace uTubeGrabber.UserControls
 
                 string _title = GetuTubeTitle(ref url);
                 _title = General.RemoveIllegalCharacters(_title);
+                // No title means the page could not be read or is no video page.
+                if (_title == "")
+                {
+                    progressBarX1.Text = General.ReadResourceValue("AnErrorHasOccurredPleaseTryAgain");
+                    return true;
+                }
 
                 _inFileName = _folderName + "\\" + _title + ".flv";
                 _outFile = _folderName + "\\" + _title + _oFile;
-
-                // An old .flv with the same title is removed so the download starts from an empty
-                // file.
-                if (System.IO.File.Exists(_inFileName))
-                    System.IO.File.Delete(_inFileName);
 
                 if (System.IO.File.Exists(_outFile))
                 {
                     if (MessageBox.Show(General.ReadResourceValue("FileAlreadyExistsOverwrite"), General.ReadResourceValue("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         return false;
                 }
+
+                // An old .flv with the same title is removed so the download starts from an empty
+                // file.
+                if (System.IO.File.Exists(_inFileName))
+                    System.IO.File.Delete(_inFileName);
 
                 btnDownload.Text = General.ReadResourceValue("Cancel");
 

@@ -41,6 +41,7 @@ namespace uTubeGrabber.WorkingClasses
         {
 
             m_form.Invoke(m_form._delegateThreadFinished,true);
+            ((Process)sender).Dispose();
 
         }
         public Downloader(ManualResetEvent eventStop, ManualResetEvent eventStopped, ucSearchItem form, String _url, string _folder, string _inFileName, bool _convert, string _title, string _outFile)
@@ -117,7 +118,6 @@ namespace uTubeGrabber.WorkingClasses
                     }
                 }
             }
-            convert = true;
             if (convert)
             {
 

@@ -46,9 +46,9 @@ namespace uTubeGrabber.WorkingClasses
         public static List<TrackInfo> SearchUtube(string _searchPattern, string _orderBy, string _category)
         {
             List<TrackInfo> _tracks = new List<TrackInfo>();
-            string searchPattern = _searchPattern.Replace(" ", "+");
-            // Only spaces are turned into plus signs; other reserved characters in the pattern go
-            // into the query unescaped. The category argument is appended raw after a trailing
+            string searchPattern = Uri.EscapeDataString(_searchPattern).Replace("%20", "+");
+            // Spaces become plus signs and other reserved characters are escaped, so the whole
+            // pattern stays the vq value. The category argument is appended raw after a trailing
             // ampersand, so it must already be a complete key=value pair or empty.
             Uri myUri = new Uri("http://gdata.youtube.com/feeds/api/videos?vq=" + searchPattern + "&orderby=" + _orderBy + "&start-index=" + _startIndex.ToString() + "&max-results=" + MaxResults + "&" + _category);
             // The base address is a fixed http literal, so this check only matters if the prefix
