@@ -869,6 +869,7 @@ namespace uTubeGrabber
             }
 
             this.Invoke(_resetExport);
+            ((System.Diagnostics.Process)sender).Dispose();
         }
 
         private void ConvertToMP4(string _titleIn, string _titleOut)
@@ -894,6 +895,7 @@ namespace uTubeGrabber
             }
 
             this.Invoke(_resetExport);
+            ((System.Diagnostics.Process)sender).Dispose();
         }
 
 
@@ -928,6 +930,7 @@ namespace uTubeGrabber
             }
 
             this.Invoke(_resetExport);
+            ((System.Diagnostics.Process)sender).Dispose();
         }
 
         private void ConvertToAAC(string _titleIn, string _titleOut)
@@ -958,6 +961,7 @@ namespace uTubeGrabber
             }
 
             this.Invoke(_resetExport);
+            ((System.Diagnostics.Process)sender).Dispose();
         }
 
        
@@ -999,6 +1003,8 @@ namespace uTubeGrabber
                             System.IO.File.Delete(this.txtSplicePath.Text + "\\" + this.txSpliceFileName.Text + ".mpg");
                         }
                         System.IO.File.Copy(this.txtSelectedFile.Tag.ToString(), this.txtSplicePath.Text + "\\" + this.txSpliceFileName.Text + ".mpg");
+                        UpdateProgressBarText("Conversion Completed");
+                        ResetExport();
                     }
                     else if (cboExportExt.Text.Substring(0, 3) == "WMV")
                     {
@@ -1136,7 +1142,7 @@ namespace uTubeGrabber
                                 btnCut.Enabled = true;
                                 btnCopyTrack.Enabled = true;
                                 btnRenameTrack.Enabled = true;
-                                btnRemoveFromPlayList.Enabled = false;
+                                btnRemoveFromPlayList.Enabled = true;
                                 btnPlay.Enabled = true;
                                 btnExportVideo.Enabled = true;
                             }
