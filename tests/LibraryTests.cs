@@ -104,6 +104,7 @@ namespace uTubeGrabber.Tests
             PlayList._myPlayLists = new List<PlayListInfo>();   // a restart empties the memory
             TreeNode road = NewPlaylist("Road");
             Assert.Equal(new[] { "Old", "Road" }, PlayList.GetPlayLists().Select(p => p._title));
+            Assert.False(_tree.LabelEdit);
 
             // Copy from All Video, paste into the playlist: a missing playlist file is an empty list.
             Click(_tree.Nodes[0]);
@@ -122,6 +123,12 @@ namespace uTubeGrabber.Tests
             Assert.Equal(new[] { "Rally 2008" }, Titles(PlayListTracks.GetPlayListTracks("Road")));
             Call(Get<ucLibrary>(_form, "ucLibrary1"), "btnRenamePlayList_Click", null, null);
             TypeLabel(road, "Trip");
+            Assert.Equal(new[] { "Old", "Trip" }, PlayList.GetPlayLists().Select(p => p._title));
+            // A name already taken is refused and the playlist keeps its own.
+            Call(Get<ucLibrary>(_form, "ucLibrary1"), "btnRenamePlayList_Click", null, null);
+            Assert.Single(AnswerBoxes(() => TypeLabel(road, "Old")));
+            Assert.Equal("Trip", road.Text);
+            Assert.Same(_tree.Nodes[1], road.Parent);
             Assert.Equal(new[] { "Old", "Trip" }, PlayList.GetPlayLists().Select(p => p._title));
             Click(road);
             Assert.Equal(new[] { "Rally 2008" }, _tracks.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -241,6 +248,9 @@ namespace uTubeGrabber.Tests
             Call(_form, "ContextMenuLibrary_PopupShowing", null, null);
             Assert.True(copy.Enabled);
             Assert.False(remove.Enabled);
+            Assert.True(Get<DevComponents.DotNetBar.ButtonItem>(_form, "btnRemoveFromPlayList").Enabled);
+            Call(_form, "btnRemoveFromPlayList_Click", null, null);
+            Assert.Empty(PlayListTracks.GetPlayListTracks("Pets"));
         }
 
         [Fact]

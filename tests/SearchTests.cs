@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -48,6 +49,9 @@ namespace uTubeGrabber.Tests
         [Fact]
         public void SearchFindsWordsInTheCheckedCategoriesInTheChosenOrder()
         {
+            Search("cat & sofa", 0);
+            Assert.Equal(new[] { "Funny Cat Falls Off Sofa" }, ShownTitles());
+
             Search("cat", 3, 2, 12);
             Assert.Equal(new[] { "Cat vs Cucumber Prank", "Funny Cat Falls Off Sofa" }, ShownTitles());
             ucSearchItem first = Shown()[0];
@@ -95,6 +99,12 @@ namespace uTubeGrabber.Tests
 
             Call(_form, "btnPrevious_Click", null, null);
             Assert.Equal(second.OrderBy(t => t), ShownTitles().OrderBy(t => t));
+
+            // Searching again without a new search starts the paging over from page one.
+            _results.Search(false);
+            Assert.Equal(first, ShownTitles());
+            Call(_form, "btnNext_Click", null, null);
+            Assert.Equal(second, ShownTitles());
         }
 
         [Fact]
@@ -116,6 +126,35 @@ namespace uTubeGrabber.Tests
             Call(_form, "ucResults1_ViewFile", item.OutFile);
             Assert.Same(Get<object>(_form, "tiLibrary"), Get<DevComponents.DotNetBar.TabControl>(_form, "tabControl1").SelectedTab);
             Assert.Equal("Guitar Lesson for Beginners", Get<ListView>(_form, "lvwTracks").SelectedItems[0].Text);
+        }
+
+        [Fact]
+        public void AFailedMpgStepIsRetriedAsAviAndTheDownloadCountedOnce()
+        {
+            Search("quiz", 0);
+            ucSearchItem item = Shown().Single();
+            item.AbortThread = false;
+            Call(item, "Grab", ".mpg");
+            Assert.True(WaitFor(() => item.ProgBar.Text == "Conversion Succeeded", 120), item.ProgBar.Text);
+            Assert.EndsWith("World Map Quiz Vol. 2.avi", item.OutFile);
+            Assert.Equal(0, Get<int>(_results, "DownloadCount"));
+        }
+
+        [Fact]
+        public void ADownloadWithoutConversionFinishesOnTheFlv()
+        {
+            Search("piano", 2);
+            ucSearchItem item = Shown().Single();
+            object[] url = { item.Url };
+            Call(item, "GetuTubeTitle", url);
+            string file = Path.Combine(Environment.CurrentDirectory, "unconverted.flv");
+            item.OutFile = file;
+            bool shown = false;   // the thumbnail is replaced at the end, once its first load is done
+            Get<PictureBox>(item, "picImage").LoadCompleted += delegate { shown = true; };
+            Assert.True(WaitFor(() => shown));
+            Assert.Empty(AnswerBoxes(() => new Downloader(new ManualResetEvent(false), new ManualResetEvent(false), item, (string)url[0], "", file, false, "unconverted", file).Run()));
+            Assert.Equal("Conversion Succeeded", item.ProgBar.Text);
+            Assert.Contains("codec_name=flv1", Probe(file));
         }
 
         [Fact]
