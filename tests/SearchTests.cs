@@ -107,15 +107,23 @@ namespace uTubeGrabber.Tests
             Assert.Equal(second, ShownTitles());
         }
 
-        [Fact]
-        public void DownloadSavesConvertsAndAddsTheTrackThenViewFileShowsIt()
+        /// <summary>
+        /// Searches for the one video the words find and downloads it until it is converted.
+        /// </summary>
+        ucSearchItem Download(string words)
         {
-            Search("guitar", 2);
+            Search(words, 2);
             ucSearchItem item = Shown().Single();
             item.AbortThread = false;
             Call(item, "Grab", ".mpg");
             Assert.True(WaitFor(() => item.ProgBar.Text == "Conversion Succeeded", 120), item.ProgBar.Text);
+            return item;
+        }
 
+        [Fact]
+        public void DownloadSavesConvertsAndAddsTheTrackThenViewFileShowsIt()
+        {
+            ucSearchItem item = Download("guitar");
             Assert.EndsWith("Guitar Lesson for Beginners.mpg", item.OutFile);
             Assert.Contains("codec_name=mpeg1video", Probe(item.OutFile));
             Assert.True(File.Exists(item.OutFile.Replace(".mpg", ".flv")));
@@ -131,11 +139,7 @@ namespace uTubeGrabber.Tests
         [Fact]
         public void AFailedMpgStepIsRetriedAsAviAndTheDownloadCountedOnce()
         {
-            Search("quiz", 0);
-            ucSearchItem item = Shown().Single();
-            item.AbortThread = false;
-            Call(item, "Grab", ".mpg");
-            Assert.True(WaitFor(() => item.ProgBar.Text == "Conversion Succeeded", 120), item.ProgBar.Text);
+            ucSearchItem item = Download("quiz");
             Assert.EndsWith("World Map Quiz Vol. 2.avi", item.OutFile);
             Assert.Equal(0, Get<int>(_results, "DownloadCount"));
         }

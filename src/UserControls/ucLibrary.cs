@@ -161,7 +161,7 @@ namespace uTubeGrabber.UserControls
         {
             try
             {
-                // Only the Rename and New Playlist buttons start an edit; the next one waits for them.
+                // Edits start only from Rename and New Playlist, which turn LabelEdit on again.
                 tvLibrary.LabelEdit = false;
                 // WinForms gives a null Label when the user cancels the edit.
                 if (e.Label == null && e.Node.Text == null)
