@@ -96,105 +96,105 @@ namespace uTubeGrabber.WorkingClasses
         /// </summary>
         internal static ArrayList PopulateCategories()
         {
-            ArrayList _catageroies = new ArrayList();
+            ArrayList _categories = new ArrayList();
 
             switch (General.CultureFile)
             {
                 // All cultures keep the same sixteen positions in the same order. Add or remove an
                 // entry in every culture at once.
                 case "en":
-                    _catageroies.Add("All");
-                    _catageroies.Add("Cars & Vehicles");
-                    _catageroies.Add("Comedy");
-                    _catageroies.Add("Education");
-                    _catageroies.Add("Entertainment");
-                    _catageroies.Add("Film & Animation");
-                    _catageroies.Add("Gaming");
-                    _catageroies.Add("Howto & Style");
-                    _catageroies.Add("Music");
-                    _catageroies.Add("News & Politics");
-                    _catageroies.Add("Non-profits & Activismm");
-                    _catageroies.Add("People & Blogs");
-                    _catageroies.Add("Pets & Animals");
-                    _catageroies.Add("Science & Technology");
-                    _catageroies.Add("Sport");
-                    _catageroies.Add("Travel & Events");
+                    _categories.Add("All");
+                    _categories.Add("Cars & Vehicles");
+                    _categories.Add("Comedy");
+                    _categories.Add("Education");
+                    _categories.Add("Entertainment");
+                    _categories.Add("Film & Animation");
+                    _categories.Add("Gaming");
+                    _categories.Add("Howto & Style");
+                    _categories.Add("Music");
+                    _categories.Add("News & Politics");
+                    _categories.Add("Non-profits & Activismm");
+                    _categories.Add("People & Blogs");
+                    _categories.Add("Pets & Animals");
+                    _categories.Add("Science & Technology");
+                    _categories.Add("Sport");
+                    _categories.Add("Travel & Events");
                     break;
                 case "fr":
-                    _catageroies.Add("Tous");
-                    _catageroies.Add("Voitures et véhicules");
-                    _catageroies.Add("Comédie");
-                    _catageroies.Add("Éducation");
-                    _catageroies.Add("Divertissement");
-                    _catageroies.Add("Film et animation");
-                    _catageroies.Add("Jeu");
-                    _catageroies.Add("Comment à et modèle ");
-                    _catageroies.Add("Musique");
-                    _catageroies.Add("Nouvelles et politique ");
-                    _catageroies.Add("Non-profits & Activismm");
-                    _catageroies.Add("Les gens et les blogs ");
-                    _catageroies.Add("Animaux familiers et animaux ");
-                    _catageroies.Add("La Science et technologie ");
-                    _catageroies.Add("Sport");
-                    _catageroies.Add("Voyage et événements ");
+                    _categories.Add("Tous");
+                    _categories.Add("Voitures et véhicules");
+                    _categories.Add("Comédie");
+                    _categories.Add("Éducation");
+                    _categories.Add("Divertissement");
+                    _categories.Add("Film et animation");
+                    _categories.Add("Jeu");
+                    _categories.Add("Comment à et modèle ");
+                    _categories.Add("Musique");
+                    _categories.Add("Nouvelles et politique ");
+                    _categories.Add("Non-profits & Activismm");
+                    _categories.Add("Les gens et les blogs ");
+                    _categories.Add("Animaux familiers et animaux ");
+                    _categories.Add("La Science et technologie ");
+                    _categories.Add("Sport");
+                    _categories.Add("Voyage et événements ");
                     break;
                 case "es":
-                    _catageroies.Add("Todos");
-                    _catageroies.Add("Coches y vehículos ");
-                    _catageroies.Add("Comedia");
-                    _catageroies.Add("Educación");
-                    _catageroies.Add("Hospitalidad");
-                    _catageroies.Add("Película y animación");
-                    _catageroies.Add("Juego");
-                    _catageroies.Add("Cómo a y estilo ");
-                    _catageroies.Add("Música");
-                    _catageroies.Add("Noticias y política ");
-                    _catageroies.Add("Non-profits & Activismm");
-                    _catageroies.Add("Gente y blogs ");
-                    _catageroies.Add("Animales domésticos y animales ");
-                    _catageroies.Add("Ciencia y tecnología ");
-                    _catageroies.Add("Deporte ");
-                    _catageroies.Add("Recorrido y acontecimientos ");
+                    _categories.Add("Todos");
+                    _categories.Add("Coches y vehículos ");
+                    _categories.Add("Comedia");
+                    _categories.Add("Educación");
+                    _categories.Add("Hospitalidad");
+                    _categories.Add("Película y animación");
+                    _categories.Add("Juego");
+                    _categories.Add("Cómo a y estilo ");
+                    _categories.Add("Música");
+                    _categories.Add("Noticias y política ");
+                    _categories.Add("Non-profits & Activismm");
+                    _categories.Add("Gente y blogs ");
+                    _categories.Add("Animales domésticos y animales ");
+                    _categories.Add("Ciencia y tecnología ");
+                    _categories.Add("Deporte ");
+                    _categories.Add("Recorrido y acontecimientos ");
                     break;
                 case "de":
-                    _catageroies.Add("Alle");
-                    _catageroies.Add("Autos und Träger ");
-                    _catageroies.Add("Komödie");
-                    _catageroies.Add("Ausbildung");
-                    _catageroies.Add("Unterhaltung");
-                    _catageroies.Add("Film und Animation ");
-                    _catageroies.Add("Spiel");
-                    _catageroies.Add("Wie zu und Art ");
-                    _catageroies.Add("Musik");
-                    _catageroies.Add("Nachrichten und Politik ");
-                    _catageroies.Add("Non-profits & Activismm");
-                    _catageroies.Add("Leute und Bloge ");
-                    _catageroies.Add("Haustiere und Tiere ");
-                    _catageroies.Add("Wissenschaft und Technologie ");
-                    _catageroies.Add("Sport");
-                    _catageroies.Add("Spielraum und Ereignisse ");
+                    _categories.Add("Alle");
+                    _categories.Add("Autos und Träger ");
+                    _categories.Add("Komödie");
+                    _categories.Add("Ausbildung");
+                    _categories.Add("Unterhaltung");
+                    _categories.Add("Film und Animation ");
+                    _categories.Add("Spiel");
+                    _categories.Add("Wie zu und Art ");
+                    _categories.Add("Musik");
+                    _categories.Add("Nachrichten und Politik ");
+                    _categories.Add("Non-profits & Activismm");
+                    _categories.Add("Leute und Bloge ");
+                    _categories.Add("Haustiere und Tiere ");
+                    _categories.Add("Wissenschaft und Technologie ");
+                    _categories.Add("Sport");
+                    _categories.Add("Spielraum und Ereignisse ");
                     break;
                 case "it":
-                    _catageroies.Add("Tutti");
-                    _catageroies.Add("Automobili e veicoli ");
-                    _catageroies.Add("Commedia");
-                    _catageroies.Add("Formazione");
-                    _catageroies.Add("Intrattenimento");
-                    _catageroies.Add("Pellicola ed animazione");
-                    _catageroies.Add("Gioco");
-                    _catageroies.Add("Come a e stile ");
-                    _catageroies.Add("Musica");
-                    _catageroies.Add("Notizie e politica ");
-                    _catageroies.Add("Non-profits & Activismm");
-                    _catageroies.Add("La gente e blog ");
-                    _catageroies.Add("Animali domestici ed animali ");
-                    _catageroies.Add("Scienza e tecnologia ");
-                    _catageroies.Add("Sport");
-                    _catageroies.Add("Corsa ed eventi ");
+                    _categories.Add("Tutti");
+                    _categories.Add("Automobili e veicoli ");
+                    _categories.Add("Commedia");
+                    _categories.Add("Formazione");
+                    _categories.Add("Intrattenimento");
+                    _categories.Add("Pellicola ed animazione");
+                    _categories.Add("Gioco");
+                    _categories.Add("Come a e stile ");
+                    _categories.Add("Musica");
+                    _categories.Add("Notizie e politica ");
+                    _categories.Add("Non-profits & Activismm");
+                    _categories.Add("La gente e blog ");
+                    _categories.Add("Animali domestici ed animali ");
+                    _categories.Add("Scienza e tecnologia ");
+                    _categories.Add("Sport");
+                    _categories.Add("Corsa ed eventi ");
                     break;
             }
 
-            return _catageroies;
+            return _categories;
         }
 
         /// <summary>
