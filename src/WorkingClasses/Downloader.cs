@@ -35,7 +35,6 @@ namespace uTubeGrabber.WorkingClasses
         }
         private void ffmpeg_ErrorDataReceived(object sender, DataReceivedEventArgs e)
         {
-            string zz = e.ToString();
         }
         private void ffmpeg_Exited(object sender, EventArgs e)
         {
@@ -110,7 +109,7 @@ namespace uTubeGrabber.WorkingClasses
                             try
                             {
                                 m_form.Invoke(m_form._delegateUpdateProgressBarText, written.ToString() + " " + General.ReadResourceValue("of") + " " + totalData.ToString() + " " + General.ReadResourceValue("downloaded"));
-                                m_form.Invoke(m_form._delegateUpdateProgressBarValue, ((double)written / (double)totalData * 100.0));
+                                m_form.Invoke(m_form._delegateUpdateProgressBarValue, written / totalData * 100.0);
                             }
                             catch { }
                         }
@@ -121,10 +120,10 @@ namespace uTubeGrabber.WorkingClasses
             if (convert)
             {
 
-                string zz = DownloadLibrary.GetFolderName() + "\\" + title.Replace(".", "") + ".mpg";
+                string mpgFile = DownloadLibrary.GetFolderName() + "\\" + title.Replace(".", "") + ".mpg";
 
-                if (System.IO.File.Exists(zz))
-                    System.IO.File.Delete(zz);
+                if (System.IO.File.Exists(mpgFile))
+                    System.IO.File.Delete(mpgFile);
 
                 try
                 {
@@ -132,7 +131,7 @@ namespace uTubeGrabber.WorkingClasses
                 }
                 catch { }
 
-                ConvertToMPEG(inFileName, zz);
+                ConvertToMPEG(inFileName, mpgFile);
             }
             else
             {
