@@ -48,14 +48,14 @@ namespace uTubeGrabber.Serializer
         //Serialization function.
         public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
         {
-            info.AddValue("Title", (object)_title);
-            info.AddValue("Seconds", (object)_seconds);
-            info.AddValue("Mediacategory", (object)_mediacategory);
-            info.AddValue("Author", (object)_author);
-            info.AddValue("Content", (object)_content);
-            info.AddValue("Thumbnail", (object)_thumbnail);
-            info.AddValue("Location", (object)_location);
-            info.AddValue("PlayList", (object)_playList);
+            info.AddValue("Title", _title);
+            info.AddValue("Seconds", _seconds);
+            info.AddValue("Mediacategory", _mediacategory);
+            info.AddValue("Author", _author);
+            info.AddValue("Content", _content);
+            info.AddValue("Thumbnail", _thumbnail);
+            info.AddValue("Location", _location);
+            info.AddValue("PlayList", _playList);
         }
 
 

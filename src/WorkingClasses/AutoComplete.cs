@@ -16,8 +16,7 @@ namespace uTubeGrabber.WorkingClasses
         /// </summary> 
         public static List<AutoCompleteInfo> GetTitles()
         {
-            AutoCompleteInfoToSerialize _autoComplete = new AutoCompleteInfoToSerialize();
-            _autoComplete = Serializer.Serializer.DeSerializeAutoCompleteInfoObject("AutoCompleteInfo.txt");
+            AutoCompleteInfoToSerialize _autoComplete = Serializer.Serializer.DeSerializeAutoCompleteInfoObject("AutoCompleteInfo.txt");
             if (_autoComplete != null)
             {
                 return _autoComplete.Titles;

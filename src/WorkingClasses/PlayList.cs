@@ -22,9 +22,8 @@ namespace uTubeGrabber.WorkingClasses
         //Get Play Lists
         public static List<PlayListInfo> GetPlayLists()
         {
-            PlayListToSerialize _pl = new PlayListToSerialize();
             // A relative file name, resolved against the current working directory.
-            _pl = Serializer.Serializer.DeSerializePlayListObject("PlayListIndex.txt");
+            PlayListToSerialize _pl = Serializer.Serializer.DeSerializePlayListObject("PlayListIndex.txt");
             if (_pl != null)
             {
                 return _pl.Playlists;

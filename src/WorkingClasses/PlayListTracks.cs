@@ -46,10 +46,9 @@ namespace uTubeGrabber.WorkingClasses
 
         public static List<TrackInfo> GetPlayListTracks(string _playListName)
         {
-            PlayListTracksToSerialize _des = new PlayListTracksToSerialize();
             // The file is PlayLists\<name>.8pl under the startup folder. SaveObject writes to the
             // same path.
-            _des = Serializer.Serializer.DeSerializePlayListTracksObject(Application.StartupPath + "\\PlayLists\\" + _playListName + ".8pl");
+            PlayListTracksToSerialize _des = Serializer.Serializer.DeSerializePlayListTracksObject(Application.StartupPath + "\\PlayLists\\" + _playListName + ".8pl");
 
             return _des == null ? null : _des.PlayListTracks;
 

@@ -31,10 +31,8 @@ namespace uTubeGrabber.WorkingClasses
         ///</returns>
         public static List<TrackInfo> GetTracks()
         {
-            TrackToSerialize _serialized = new TrackToSerialize();
-            // The freshly constructed object is discarded; the result is whatever the deserializer
-            // returns, possibly null.
-            _serialized = Serializer.Serializer.DeSerializeTrackObject("LibraryIndex.txt");
+            // The result is whatever the deserializer returns, possibly null.
+            TrackToSerialize _serialized = Serializer.Serializer.DeSerializeTrackObject("LibraryIndex.txt");
             if (_serialized != null)
             {
                 return _serialized.Tracks;
@@ -89,8 +87,8 @@ namespace uTubeGrabber.WorkingClasses
         {
             TrackToSerialize _track = new TrackToSerialize();
             _track.Tracks = _myTracks;
-            uTubeGrabber.Serializer.Serializer serializeer = new uTubeGrabber.Serializer.Serializer();
-            serializeer.SerializeObject("LibraryIndex.txt", _track);
+            uTubeGrabber.Serializer.Serializer serializer = new uTubeGrabber.Serializer.Serializer();
+            serializer.SerializeObject("LibraryIndex.txt", _track);
         }
         /// <summary>
         /// Delete a TrackInfo object from collection of Tracks
