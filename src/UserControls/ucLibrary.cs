@@ -65,9 +65,9 @@ namespace uTubeGrabber.UserControls
                 tvLibrary.Nodes[1].Nodes.Clear();
 
                 // Set Library
-                WorkingClasses.Library.DetermineCategories(tvLibrary.Nodes[0].Nodes[1] as TreeNode);
-                WorkingClasses.Library.DetermineAuthors(tvLibrary.Nodes[0].Nodes[0] as TreeNode);
-                WorkingClasses.Library.DetermineTitles(tvLibrary.Nodes[0].Nodes[2] as TreeNode);
+                WorkingClasses.Library.DetermineCategories(tvLibrary.Nodes[0].Nodes[1]);
+                WorkingClasses.Library.DetermineAuthors(tvLibrary.Nodes[0].Nodes[0]);
+                WorkingClasses.Library.DetermineTitles(tvLibrary.Nodes[0].Nodes[2]);
 
                 List<Serializer.PlayListInfo> _pl = WorkingClasses.PlayList.GetPlayLists();
                 // GetPlayLists returns null when deserialization yields no object, and My
