@@ -257,11 +257,11 @@ namespace uTubeGrabber
         {
             try
             {
-                XmlNode booknode = _doc.CreateElement("Node");
+                XmlNode nodeElement = _doc.CreateElement("Node");
                 XmlAttribute attr = _doc.CreateAttribute(_nodeName.Replace(" ", "").Replace("?", ""));
                 attr.Value = _nodeState.ToString();
-                booknode.Attributes.Append(attr);
-                _root.AppendChild(booknode);
+                nodeElement.Attributes.Append(attr);
+                _root.AppendChild(nodeElement);
             }
             catch (Exception ex)
             {
@@ -643,7 +643,6 @@ namespace uTubeGrabber
         private void ReloadAutoComplete()
         {
             //Update AutoComplete
-            AutoCompleteInfoToSerialize _autoComlete = new AutoCompleteInfoToSerialize();
             AutoCompleteStringCollection _titleCollection = new AutoCompleteStringCollection();
 
             System.Collections.Generic.List<AutoCompleteInfo> _autoCompletes = AutoComplete.GetTitles();
@@ -1531,7 +1530,7 @@ namespace uTubeGrabber
             this.lblOrderBy = new DevComponents.DotNetBar.LabelX();
             this.lblCategories = new DevComponents.DotNetBar.LabelX();
             this.lblSearch = new DevComponents.DotNetBar.LabelX();
-            this.pSeacrhBoxLabel = new System.Windows.Forms.Panel();
+            this.pSearchBoxLabel = new System.Windows.Forms.Panel();
             this.btnSearchBoxCaption = new DevComponents.DotNetBar.ButtonX();
             this.tiSearch = new DevComponents.DotNetBar.TabItem(this.components);
             this.tabControlPanel1 = new DevComponents.DotNetBar.TabControlPanel();
@@ -1589,7 +1588,7 @@ namespace uTubeGrabber
             this.pResults.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.pSearchPanel.SuspendLayout();
-            this.pSeacrhBoxLabel.SuspendLayout();
+            this.pSearchBoxLabel.SuspendLayout();
             this.tabControlPanel1.SuspendLayout();
             this.pExport.SuspendLayout();
             this.pTracks.SuspendLayout();
@@ -1941,7 +1940,7 @@ namespace uTubeGrabber
             this.pSearchPanel.Controls.Add(this.lblOrderBy);
             this.pSearchPanel.Controls.Add(this.lblCategories);
             this.pSearchPanel.Controls.Add(this.lblSearch);
-            this.pSearchPanel.Controls.Add(this.pSeacrhBoxLabel);
+            this.pSearchPanel.Controls.Add(this.pSearchBoxLabel);
             this.pSearchPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.pSearchPanel.Location = new System.Drawing.Point(1, 1);
             this.pSearchPanel.Name = "pSearchPanel";
@@ -2057,14 +2056,14 @@ namespace uTubeGrabber
             this.lblSearch.TabIndex = 1;
             this.lblSearch.Text = "Enter Search:";
             // 
-            // pSeacrhBoxLabel
+            // pSearchBoxLabel
             // 
-            this.pSeacrhBoxLabel.Controls.Add(this.btnSearchBoxCaption);
-            this.pSeacrhBoxLabel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pSeacrhBoxLabel.Location = new System.Drawing.Point(0, 0);
-            this.pSeacrhBoxLabel.Name = "pSeacrhBoxLabel";
-            this.pSeacrhBoxLabel.Size = new System.Drawing.Size(280, 16);
-            this.pSeacrhBoxLabel.TabIndex = 0;
+            this.pSearchBoxLabel.Controls.Add(this.btnSearchBoxCaption);
+            this.pSearchBoxLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pSearchBoxLabel.Location = new System.Drawing.Point(0, 0);
+            this.pSearchBoxLabel.Name = "pSearchBoxLabel";
+            this.pSearchBoxLabel.Size = new System.Drawing.Size(280, 16);
+            this.pSearchBoxLabel.TabIndex = 0;
             // 
             // btnSearchBoxCaption
             // 
@@ -2539,7 +2538,7 @@ namespace uTubeGrabber
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.pSearchPanel.ResumeLayout(false);
-            this.pSeacrhBoxLabel.ResumeLayout(false);
+            this.pSearchBoxLabel.ResumeLayout(false);
             this.tabControlPanel1.ResumeLayout(false);
             this.pExport.ResumeLayout(false);
             this.pTracks.ResumeLayout(false);
@@ -2583,7 +2582,7 @@ namespace uTubeGrabber
         private DevComponents.DotNetBar.LabelX lblOrderBy;
         private DevComponents.DotNetBar.LabelX lblCategories;
         private DevComponents.DotNetBar.LabelX lblSearch;
-        private System.Windows.Forms.Panel pSeacrhBoxLabel;
+        private System.Windows.Forms.Panel pSearchBoxLabel;
         private DevComponents.DotNetBar.ButtonX btnSearchBoxCaption;
         private DevComponents.DotNetBar.ButtonX btnSearchuTube;
         private DevComponents.DotNetBar.Controls.ListViewEx lvwCategories;
