@@ -51,7 +51,7 @@ namespace uTubeGrabber.UserControls
             this.btnDownload.Size = new System.Drawing.Size(130, 23);
             this.btnDownload.TabIndex = 20;
             this.btnDownload.Text = "Download";
-            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click_1);
+            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
             // 
             // lblCategory
             // 

@@ -104,10 +104,10 @@ namespace uTubeGrabber.UserControls
                 btnDownload.Text = General.ReadResourceValue("ViewFile");
                 // Success is judged from the file on disk, not only from the flag. A missing or
                 // zero-length output counts as a failure even when the caller passed true.
-                System.IO.FileInfo ff = new System.IO.FileInfo(_outFile);
-                if (ff.Exists)
+                System.IO.FileInfo outFileInfo = new System.IO.FileInfo(_outFile);
+                if (outFileInfo.Exists)
                 {
-                    if (ff.Length == 0)
+                    if (outFileInfo.Length == 0)
                         _success = false;
                 }
                 else
@@ -115,8 +115,8 @@ namespace uTubeGrabber.UserControls
 
                 if (!_success)
                 {
-                    if (ff.Exists)
-                        ff.Delete();
+                    if (outFileInfo.Exists)
+                        outFileInfo.Delete();
 
                     // Only a failed MPG attempt gets a second try. When the AVI attempt fails, it
                     // ends up in the else branch, so the chain stops after two tries.
@@ -197,7 +197,6 @@ namespace uTubeGrabber.UserControls
 
             void ffmpeg_ErrorDataReceived(object sender, System.Diagnostics.DataReceivedEventArgs e)
             {
-                string _logs = e.ToString();
             }
 
             void ffmpeg_Exited(object sender, EventArgs e)
@@ -242,9 +241,9 @@ namespace uTubeGrabber.UserControls
                     _eventStopThread.Reset();
                     _eventThreadStopped.Reset();
 
-                    Downloader umsDownloader = new Downloader( _eventStopThread, _eventThreadStopped, frm, _url, _folder, _inFileName, _convert, _title, _outFile);
+                    Downloader downloader = new Downloader( _eventStopThread, _eventThreadStopped, frm, _url, _folder, _inFileName, _convert, _title, _outFile);
 
-                    umsDownloader.Run();
+                    downloader.Run();
                 }
                 catch (Exception ex)
                 {
@@ -372,15 +371,15 @@ namespace uTubeGrabber.UserControls
             try
             {
                 string where = "where=46038";
-                HttpWebRequest where_ = (HttpWebRequest)WebRequest.Create(url);
-                where_.Method = "POST";
-                where_.ContentLength = where.Length;
-                where_.ContentType = "application/x-www-form-urlencoded";
-                System.IO.StreamWriter streamWriterWhere = new System.IO.StreamWriter(where_.GetRequestStream());
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = "POST";
+                request.ContentLength = where.Length;
+                request.ContentType = "application/x-www-form-urlencoded";
+                System.IO.StreamWriter streamWriterWhere = new System.IO.StreamWriter(request.GetRequestStream());
                 streamWriterWhere.Write(where);
                 streamWriterWhere.Close();
 
-                HttpWebResponse response = (HttpWebResponse)where_.GetResponse();
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 System.IO.StreamReader streamReader = new System.IO.StreamReader(response.GetResponseStream());
 
                 content = streamReader.ReadToEnd();
@@ -582,8 +581,8 @@ namespace uTubeGrabber.UserControls
 
             // The images folder is placed beside the output file, so OutFile must already hold the
             // full path that Grab set.
-            System.IO.FileInfo _inFile = new System.IO.FileInfo(OutFile);
-            string _path = _inFile.Directory.FullName;
+            System.IO.FileInfo _outFileInfo = new System.IO.FileInfo(OutFile);
+            string _path = _outFileInfo.Directory.FullName;
 
             if (!System.IO.Directory.Exists(_path + "\\images\\"))
                 System.IO.Directory.CreateDirectory(_path + "\\images\\");
@@ -808,7 +807,7 @@ namespace uTubeGrabber.UserControls
         /// The button text is the state: Download, then Cancel while running, then ViewFile. The
         /// comparisons use the same resource strings that set the text.
         /// </summary>
-        private void btnDownload_Click_1(object sender, EventArgs e)
+        private void btnDownload_Click(object sender, EventArgs e)
         {
             // The activation check gates every action of this button, including viewing.
             if (!WorkingClasses.Activator.CheckActivation())
