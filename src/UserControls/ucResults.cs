@@ -26,7 +26,7 @@ namespace uTubeGrabber.UserControls
         public delegate void EnableFrontButtonHandler();
         #endregion
 
-        #region falgs & Counters
+        #region flags & Counters
 
 
         private bool _toggle = false;

@@ -19,7 +19,7 @@ namespace uTubeGrabber.WorkingClasses
         #region Methods
 
         /// <summary>
-        /// Populains the categories into a tree
+        /// Populates the categories into a tree
         /// </summary>
         /// <param name="_node">The Tree node to add the categories</param>
         public static void DetermineCategories(TreeNode _node)
@@ -108,7 +108,7 @@ namespace uTubeGrabber.WorkingClasses
             }
         }
 
-        //Populains the authors into a tree
+        //Populates the authors into a tree
         public static void DetermineAuthors(TreeNode _node)
         {
             ArrayList _authorList = new ArrayList();
@@ -159,7 +159,7 @@ namespace uTubeGrabber.WorkingClasses
             }
         }
 
-        //Populains the titles into a tree
+        //Populates the titles into a tree
         public static void DetermineTitles(TreeNode _node)
         {
             ArrayList _titleList = new ArrayList();

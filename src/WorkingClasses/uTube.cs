@@ -76,31 +76,31 @@ namespace uTubeGrabber.WorkingClasses
                     {
                         bool thumbNail = false;
                         TrackInfo _track = new TrackInfo();
-                        XmlNodeList discat = _node.ChildNodes;
-                        foreach (XmlNode _disc in discat)
+                        XmlNodeList _children = _node.ChildNodes;
+                        foreach (XmlNode _child in _children)
                         {
-                            switch (_disc.Name)
+                            switch (_child.Name)
                             {
                                 case "title":
-                                    _track._title = _disc.InnerText;
+                                    _track._title = _child.InnerText;
                                     break;
 
                                 case "published":
-                                    _track._published = _disc.InnerText;
+                                    _track._published = _child.InnerText;
                                     break;
 
                                 case "updated":
-                                    _track._updated = _disc.InnerText;
+                                    _track._updated = _child.InnerText;
                                     break;
 
                                 case "author":
                                     // Takes the first child of author as the name, which assumes
                                     // the name element comes first and that author has a child.
-                                    _track._author = _disc.FirstChild.InnerText;
+                                    _track._author = _child.FirstChild.InnerText;
                                     break;
 
                                 case "media:group":
-                                    foreach (XmlNode _nChild in _disc)
+                                    foreach (XmlNode _nChild in _child)
                                     {
                                         switch (_nChild.Name)
                                         {
