@@ -114,6 +114,10 @@ namespace uTubeGrabber.Tests
         {
             Search(words, 2);
             ucSearchItem item = Shown().Single();
+            // The finished download points the thumbnail at its saved copy, which Mono's picture
+            // box refuses while it is still loading the first one; a user sees it first too.
+            PictureBox picture = Get<PictureBox>(item, "picImage");
+            Assert.True(WaitFor(() => picture.Image != picture.InitialImage));
             item.AbortThread = false;
             Call(item, "Grab", ".mpg");
             Assert.True(WaitFor(() => item.ProgBar.Text == "Conversion Succeeded", 120), item.ProgBar.Text);
